@@ -1,0 +1,17 @@
+using CnControls;
+using UnityEngine.Advertisements;
+using UnityEngine;
+using UnityEngine.UI;
+using EasyRoads3D;
+
+
+
+/// <summary>
+/// The numeric values are fixed explicitly, so reordering the members keeps stored values intact.
+/// </summary>
+public enum JWheelDrive
+{
+	Front = 0,
+	Back = 1,
+	All = 2
+}
