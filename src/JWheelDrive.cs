@@ -1,8 +1,5 @@
-using CnControls;
-using UnityEngine.Advertisements;
 using UnityEngine;
 using UnityEngine.UI;
-using EasyRoads3D;
 
 
 
