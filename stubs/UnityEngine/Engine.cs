@@ -30,7 +30,7 @@ namespace UnityEngine
 			foreach (MonoBehaviour c in Live().Where(c => !c.started)) { c.started = true; Call(c, "Start"); }
 			now += seconds * Time.timeScale;
 			foreach (MonoBehaviour c in Live()) Call(c, "Update");
-			foreach (Routine r in routines.ToArray()) if (r.due <= now + 1e-6 && routines.Contains(r)) Step(r);
+			foreach (Routine r in routines.ToArray()) if (r.due <= now + 1e-6) Step(r);
 			shown = show;
 			foreach (MonoBehaviour c in Live()) { GUI.Reset(); Call(c, "OnGUI"); }
 			shown = false;

@@ -27,7 +27,7 @@ namespace UnityEngine
 				Console.WriteLine("GUI " + what + " " + Place(position) + " " + color + (matrix.angle != 0 ? " rotated " + matrix.angle : ""));
 		}
 
-		public static void BeginGroup(Rect position) { group = new Vector2(group.x + position.x, group.y + position.y); }
+		public static void BeginGroup(Rect position) { group = new Vector2(position.x, position.y); }
 		public static void EndGroup() { group = new Vector2(0, 0); }
 		public static void Label(Rect position, string text) { Draw("label \"" + text + "\"", position); }
 		public static void Label(Rect position, Texture2D image) { Draw("label " + image.name, position); }
