@@ -24,7 +24,7 @@ public static class Scenes
 		My_Game_Sound sound = Add<My_Game_Sound>("My_Game_Sound");
 		sound.Bg_Music = Art<AudioClip>("Bg_Music");
 		sound.Button_sound = Art<AudioClip>("Button_sound");
-		sound.source = sound.gameObject.AddComponent<AudioSource>();
+		sound.source = Add<AudioSource>("Music_Source");
 		sound.source.clip = sound.Bg_Music;
 		return sound;
 	}

@@ -44,7 +44,7 @@ public class MotorGUI : MonoBehaviour {
                         Matrix4x4 temp = GUI.matrix;
                         // The pivot is in group coordinates, so it must move with the needle rect
                         // if that rect moves.
-                        Vector2 pivot = new Vector2(141, 141);
+                        Vector2 pivot = new Vector2(141, 125);
                         GUIUtility.RotateAroundPivot(thisAngle, pivot);
                         Rect position = new Rect(16, 0, 250, 250);
                         GUI.DrawTexture(position, arrow);

@@ -17,7 +17,7 @@ public class My_Game_Sound : MonoBehaviour
      }
 	 	 public void Music_bg_Off()
 	{
-	audio.Stop();
+	source.Stop();
 	 }
 	 	public void Set_BG_Sound()
 	{

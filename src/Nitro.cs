@@ -32,13 +32,17 @@ public class Nitro : MonoBehaviour {
 
                     if (btn_GUITexture.HitTest(touch.position))
                     {
-                        // Only the first frame of a touch swaps the texture, which needs at least
-                        // two entries in btn_Texture.
+                        // The first frame of a touch swaps to the pressed texture and its end swaps
+                        // back, which needs at least two entries in btn_Texture.
                         btn_GUITexture.texture = btn_Texture[1];
                        
                         
                     }
 
+                }
+                else if (touch.phase == TouchPhase.Ended)
+                {
+                    btn_GUITexture.texture = btn_Texture[0];
                 }
 
                 // This also matches held and moved touches, so the flag is set on every frame the

@@ -64,8 +64,6 @@ namespace UnityEngine
 	{
 		internal bool awoken, started;
 
-		public AudioSource audio { get { return GetComponent<AudioSource>(); } }
-
 		/// <summary>Goes to the engine's log file, Player.log beside the settings.</summary>
 		public static void print(object message) { Engine.Log(message); }
 
