@@ -8,7 +8,7 @@ public class Loading : MonoBehaviour
 	{
 		Invoke("StartGame",2f);
 		// This keeps the screen awake for the whole run, not only in this scene.
-		Screen.sleepTimeout = (int)SleepTimeout.NeverSleep;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 	}
 
 	public void StartGame()

@@ -12,8 +12,8 @@ public AudioSource AlwasyPalyMusic;
 	
 
 	void Update () {	
-	// -1 equals SleepTimeout.NeverSleep, keeping the screen on while this runs.
-	Screen.sleepTimeout = -1;
+	// Keeps the screen on while this runs.
+	Screen.sleepTimeout = SleepTimeout.NeverSleep;
 	}
 
 }
