@@ -1,8 +1,5 @@
 using UnityEngine;
-using System.Collections.Generic;              //Needed for Lists.
-using System;                           //Needed for Serializable and Random.
-using UnityEngine.UI;
-using Random = UnityEngine.Random;
+
 public class Level1_script : MonoBehaviour
 {
     public My_Game_Sound Sounds;

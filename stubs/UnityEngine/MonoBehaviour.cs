@@ -116,8 +116,6 @@ namespace UnityEngine
 
 		public bool HitTest(Vector2 screenPosition) { return pixelInset.Contains(screenPosition); }
 	}
-
-	public static class Random { }
 }
 
 namespace UnityEngine.UI
