@@ -3,8 +3,6 @@ using UnityEngine;
 
 public class Finish_Line : MonoBehaviour 
 {
-	private player obj;
-	
 	private MotorControl motor;
 	void Start () 
 	{

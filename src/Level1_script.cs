@@ -4,7 +4,6 @@ public class Level1_script : MonoBehaviour
 {
     public My_Game_Sound Sounds;
 	public GameObject[] Loading_imgs;
-	private float Compelete_load;
 	public Transform Content;
 	public float Damg = 0.01f;
 
