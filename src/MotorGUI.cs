@@ -9,7 +9,7 @@ public class MotorGUI : MonoBehaviour {
 	public Texture2D arrow;
 	public Texture2D tachoMeter;
 	public GUISkin GUISkin;
-	private int gearst;
+	private int gear;
 	
 	private float thisAngle = -150f;
 	
@@ -25,7 +25,7 @@ public class MotorGUI : MonoBehaviour {
                     GUI.skin = GUISkin;
                     MotorControl script = transform.GetComponent<MotorControl>();
 
-                    gearst = script.currentGear;
+                    gear = script.currentGear;
                     // if the game is not paused
                     if (!MotorControl.gamePaused)
                     {
@@ -44,18 +44,16 @@ public class MotorGUI : MonoBehaviour {
                         Matrix4x4 temp = GUI.matrix;
                         // The pivot is in group coordinates, so it must move with the needle rect
                         // if that rect moves.
-                        Vector2 pivot = new Vector2(141, 125);
-                        GUIUtility.RotateAroundPivot(thisAngle, pivot);
-                        Rect position = new Rect(16, 0, 250, 250);
-                        GUI.DrawTexture(position, arrow);
+                        GUIUtility.RotateAroundPivot(thisAngle, new Vector2(141, 125));
+                        GUI.DrawTexture(new Rect(16, 0, 250, 250), arrow);
                         // Restoring here keeps the gear and speed labels upright.
                         GUI.matrix = temp;
                         // Speed above 1 with a positive gear shows the gear, with gear zero or
                         // less it shows reverse, and near standstill it shows neutral.
-                        if (gearst > 0 && script.speed > 1)
+                        if (gear > 0 && script.speed > 1)
                         {
                             GUI.color = Color.green;
-                            GUI.Label(new Rect(175, 175, 250, 250), string.Empty+gearst);
+                            GUI.Label(new Rect(175, 175, 250, 250), gear.ToString());
                         }
                         else if (script.speed > 1)
                         {
@@ -83,15 +81,13 @@ public class MotorGUI : MonoBehaviour {
                             // The dial face is drawn before the rotation so only the needle turns.
                             GUI.Label(new Rect(16, 16, 250, 250), tachoMeter);                     
                             Matrix4x4 temp = GUI.matrix;
-                            Vector2 pivot = new Vector2(141, 141);
-                            GUIUtility.RotateAroundPivot(thisAngle, pivot);
-                            Rect position = new Rect(16, 16, 250, 250);
-                            GUI.DrawTexture(position, arrow);
+                            GUIUtility.RotateAroundPivot(thisAngle, new Vector2(141, 141));
+                            GUI.DrawTexture(new Rect(16, 16, 250, 250), arrow);
                             GUI.matrix = temp;
-                            if (gearst > 0 && script.speed > 1)
+                            if (gear > 0 && script.speed > 1)
                             {
                                 GUI.color = Color.green;
-                                GUI.Label(new Rect(175, 175, 250, 250), string.Empty + gearst);
+                                GUI.Label(new Rect(175, 175, 250, 250), gear.ToString());
                             }
                             else if (script.speed > 1)
                             {
