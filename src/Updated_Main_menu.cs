@@ -244,7 +244,7 @@ print("Music off");
 		}
 		
 	
-	 Application.OpenURL("https://play.google.com/store/apps/details?id=com.us.commando.shooting.fight");;
+	 Application.OpenURL("https://play.google.com/store/apps/details?id=com.us.commando.shooting.fight");
 	}
 	public void Rolercoster()
 	{
@@ -252,7 +252,7 @@ print("Music off");
 		{
 		sound.Set_BG_Sound();
 		}
-	 Application.OpenURL("https://play.google.com/store/apps/details?id=com.roller.coaster.supercraft");;
+	 Application.OpenURL("https://play.google.com/store/apps/details?id=com.roller.coaster.supercraft");
 	}
 	
 	
