@@ -6,10 +6,10 @@ public class adsShow : MonoBehaviour {
 	/// Ad IDs must be set before Initialize, and Awake runs before any Start can request an ad.
 	/// </summary>
 	void Awake () {
-        AdsManager obj = AdsManager.SharedObject();
-        obj.admobIntertitialID = "YOUR_ADMOB_INTERSTITIAL_ID";
-        obj.UnityAdsId = "YOUR_UNITY_ADS_ID";
-        obj.Initialize();
+        AdsManager manager = AdsManager.SharedObject();
+        manager.admobIntertitialID = "YOUR_ADMOB_INTERSTITIAL_ID";
+        manager.UnityAdsId = "YOUR_UNITY_ADS_ID";
+        manager.Initialize();
 
 	}
 
